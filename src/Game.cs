@@ -1,0 +1,5 @@
+public static class Game {
+	public static void OpenURL(string url) {
+		UnityEngine.Application.OpenURL(url);
+	}
+}
