@@ -1,4 +1,4 @@
-// The start: the host's part, then the three jobs.
+// Loads the table, signs in and shows the settings panel.
 using System;
 using System.IO;
 
